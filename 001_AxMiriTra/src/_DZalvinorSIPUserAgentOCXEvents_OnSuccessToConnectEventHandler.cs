@@ -1,0 +1,12 @@
+namespace AxMiriTra
+{
+    
+    
+    /// <summary>
+    ///Represents the method that will handle the OnSuccessToConnect
+    ///event of a <see cref="AxZalvinorSIPUserAgentOCX"/> control.
+    ///</summary>
+    ///<param name="sender">The source of the event.</param>
+    ///<param name="e">A <see cref="_DZalvinorSIPUserAgentOCXEvents_OnSuccessToConnectEvent"/> that contains the event data.</param>
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnSuccessToConnectEventHandler(object sender, _DZalvinorSIPUserAgentOCXEvents_OnSuccessToConnectEvent e);
+}
