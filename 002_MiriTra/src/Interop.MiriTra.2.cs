@@ -83,69 +83,53 @@ namespace MiriTra {
     /// will not line up.
     /// </summary>
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnConnectingEventHandler();
     
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnDisconnectCallEventHandler();
     
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnFailToConnectEventHandler();
     
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnFailToRegisterEventHandler();
     
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnFailToUnRegisterEventHandler();
     
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnGeneralFailureResponseEventHandler(int StatusCode, [MarshalAs(UnmanagedType.BStr)] string ReasonPhrase);
     
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallEventHandler([MarshalAs(UnmanagedType.BStr)] string DisplayName, [MarshalAs(UnmanagedType.BStr)] string UserName, [MarshalAs(UnmanagedType.BStr)] string FromURI);
     
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallRingingStartEventHandler();
     
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallRingingStopEventHandler();
     
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnProvisionalResponseEventHandler(int StatusCode, [MarshalAs(UnmanagedType.BStr)] string ReasonPhrase);
     
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnRedirectionResponseEventHandler(int StatusCode, [MarshalAs(UnmanagedType.BStr)] string ReasonPhrase, [MarshalAs(UnmanagedType.BStr)] string Contact);
     
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnRequestFailureResponseEventHandler(int StatusCode, [MarshalAs(UnmanagedType.BStr)] string ReasonPhrase);
     
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnServerFailureResponseEventHandler(int StatusCode, [MarshalAs(UnmanagedType.BStr)] string ReasonPhrase);
     
     /// <summary>
     /// TxCodecNo is handed through unchanged; this code gives it no meaning.
     /// </summary>
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnSuccessToConnectEventHandler(int TxCodecNo);
     
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnSuccessToRegisterEventHandler();
     
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public delegate void _DZalvinorSIPUserAgentOCXEvents_OnSuccessToUnRegisterEventHandler();
 }

@@ -17,22 +17,6 @@ namespace MiriTra
 
 
     /// <summary>
-    /// This event source interface declares no members, so no notifications from the control reach
-    /// managed code through it. SuppressUnmanagedCodeSecurity skips the permission stack walk on
-    /// calls into unmanaged code. ComVisible(false) keeps the interface from being exported back to
-    /// COM.
-    /// </summary>
-    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
-    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [System.Runtime.InteropServices.Guid("681AE1EB-A6FE-41F9-8E7F-97A0A70132BF")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible)]
-    public interface _DZalvinorSIPUserAgentOCXEvents
-    {
-    }
-    
-    
-    /// <summary>
     /// This is a pure dispatch interface. Each call goes through IDispatch::Invoke and is matched
     /// by its DispId, not by its place in the interface. Every DispId here must equal the one the
     /// control's type library gives that member, and must match the one on the same method in
