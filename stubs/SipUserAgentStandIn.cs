@@ -28,7 +28,7 @@ using MiriTra;
 namespace Stubs
 {
 	[Guid("39B816BE-816F-415B-9BFA-D96368FCAF40")]
-	public sealed partial class SipUserAgentStandIn : _DZalvinorSIPUserAgentOCX, UCOMIConnectionPointContainer, IDisposable
+	public sealed partial class SipUserAgentStandIn : _DZalvinorSIPUserAgentOCX, UCOMIConnectionPointContainer, _DZalvinorSIPUserAgentOCXEvents_Event, IDisposable
 	{
 		private const int None = 0, LicenceRefused = 1, NotInitialized = 2, PortUnavailable = 3, NoSuchDevice = 4,
 			BadUri = 5, NoProxy = 6, WrongCallState = 7, NoCodec = 8, OutOfRange = 9, FileError = 10, NothingRecorded = 11;
@@ -40,6 +40,7 @@ namespace Stubs
 		private readonly object gate = new object();
 		private readonly SynchronizationContext context = SynchronizationContext.Current;
 		private readonly ConnectionPoint events;
+		private _DZalvinorSIPUserAgentOCXEvents_Event provider;
 		private int error;
 
 		private int micVolume = MaxVolume / 2, spkVolume = MaxVolume / 2;
@@ -93,6 +94,8 @@ namespace Stubs
 			Socket udp = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
 			try
 			{
+				// Mono sets SO_REUSEADDR on new sockets, which would let a port in use be bound twice.
+				udp.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
 				udp.Bind(new IPEndPoint(IPAddress.Any, ListenPort));
 			}
 			catch (SocketException)
@@ -119,9 +122,11 @@ namespace Stubs
 				Close();
 		}
 
+		// Releasing the control also disposes its event provider, as the runtime does for a COM object.
 		public void Dispose()
 		{
 			UnInitialize();
+			(provider as IDisposable)?.Dispose();
 		}
 
 		public string GetMyIP()
@@ -402,6 +407,135 @@ namespace Stubs
 		public void EnumConnectionPoints(out UCOMIEnumConnectionPoints ppEnum)
 		{
 			throw new NotImplementedException();
+		}
+
+		// As the runtime's COM wrapper does: the provider that the event interface's ComEventInterfaceAttribute
+		// names, made over this control on the first add.
+		private _DZalvinorSIPUserAgentOCXEvents_Event Provider
+		{
+			get
+			{
+				lock (gate)
+				{
+					if (provider == null)
+					{
+						ComEventInterfaceAttribute named = (ComEventInterfaceAttribute)typeof(_DZalvinorSIPUserAgentOCXEvents_Event)
+							.GetCustomAttributes(typeof(ComEventInterfaceAttribute), false)[0];
+						provider = (_DZalvinorSIPUserAgentOCXEvents_Event)Activator.CreateInstance(named.EventProvider, this);
+					}
+					return provider;
+				}
+			}
+		}
+
+		private void RemoveHandler(Action<_DZalvinorSIPUserAgentOCXEvents_Event> remove)
+		{
+			try
+			{
+				remove(Provider);
+			}
+			catch (ArgumentException)
+			{
+				// At the last remove the provider releases the connection point with Marshal.ReleaseComObject.
+				// On Windows that is the control's own COM object; here it is this managed one, which Mono's
+				// ReleaseComObject refuses ("Value must be a Com object"). Nothing else is left undone.
+			}
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnSuccessToConnectEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnSuccessToConnect
+		{
+			add { Provider.OnSuccessToConnect += value; }
+			remove { RemoveHandler(handlers => handlers.OnSuccessToConnect -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnGeneralFailureResponseEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnGeneralFailureResponse
+		{
+			add { Provider.OnGeneralFailureResponse += value; }
+			remove { RemoveHandler(handlers => handlers.OnGeneralFailureResponse -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnServerFailureResponseEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnServerFailureResponse
+		{
+			add { Provider.OnServerFailureResponse += value; }
+			remove { RemoveHandler(handlers => handlers.OnServerFailureResponse -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnRequestFailureResponseEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnRequestFailureResponse
+		{
+			add { Provider.OnRequestFailureResponse += value; }
+			remove { RemoveHandler(handlers => handlers.OnRequestFailureResponse -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnRedirectionResponseEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnRedirectionResponse
+		{
+			add { Provider.OnRedirectionResponse += value; }
+			remove { RemoveHandler(handlers => handlers.OnRedirectionResponse -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnProvisionalResponseEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnProvisionalResponse
+		{
+			add { Provider.OnProvisionalResponse += value; }
+			remove { RemoveHandler(handlers => handlers.OnProvisionalResponse -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnDisconnectCallEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnDisconnectCall
+		{
+			add { Provider.OnDisconnectCall += value; }
+			remove { RemoveHandler(handlers => handlers.OnDisconnectCall -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallRingingStopEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnIncomingCallRingingStop
+		{
+			add { Provider.OnIncomingCallRingingStop += value; }
+			remove { RemoveHandler(handlers => handlers.OnIncomingCallRingingStop -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallRingingStartEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnIncomingCallRingingStart
+		{
+			add { Provider.OnIncomingCallRingingStart += value; }
+			remove { RemoveHandler(handlers => handlers.OnIncomingCallRingingStart -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnIncomingCall
+		{
+			add { Provider.OnIncomingCall += value; }
+			remove { RemoveHandler(handlers => handlers.OnIncomingCall -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnConnectingEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnConnecting
+		{
+			add { Provider.OnConnecting += value; }
+			remove { RemoveHandler(handlers => handlers.OnConnecting -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnFailToConnectEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnFailToConnect
+		{
+			add { Provider.OnFailToConnect += value; }
+			remove { RemoveHandler(handlers => handlers.OnFailToConnect -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnSuccessToRegisterEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnSuccessToRegister
+		{
+			add { Provider.OnSuccessToRegister += value; }
+			remove { RemoveHandler(handlers => handlers.OnSuccessToRegister -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnFailToRegisterEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnFailToRegister
+		{
+			add { Provider.OnFailToRegister += value; }
+			remove { RemoveHandler(handlers => handlers.OnFailToRegister -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnSuccessToUnRegisterEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnSuccessToUnRegister
+		{
+			add { Provider.OnSuccessToUnRegister += value; }
+			remove { RemoveHandler(handlers => handlers.OnSuccessToUnRegister -= value); }
+		}
+
+		event _DZalvinorSIPUserAgentOCXEvents_OnFailToUnRegisterEventHandler _DZalvinorSIPUserAgentOCXEvents_Event.OnFailToUnRegister
+		{
+			add { Provider.OnFailToUnRegister += value; }
+			remove { RemoveHandler(handlers => handlers.OnFailToUnRegister -= value); }
 		}
 
 		// Hands an event to every advised sink, on the creator's thread where it had a context.
