@@ -230,7 +230,7 @@ namespace Stubs
 					return false;
 				if (call == null || !call.Connected)
 					return Fail(WrongCallState);
-				if (!DtmfDigit.IsMatch(Digit ?? "") || Duration <= 0)
+				if (!DtmfDigit.IsMatch(Digit ?? ""))
 					return Fail(OutOfRange);
 				SipMessage info = InDialog("INFO");
 				info.Add("Content-Type", "application/dtmf-relay");

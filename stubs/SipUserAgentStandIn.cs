@@ -2,7 +2,8 @@
 // which can't be had here. The AxHost stand-in creates it by that Guid. It implements the control's
 // dispatch interface and one connection point for its event interface, and hands each event to every
 // advised sink on the thread that created it (through the SynchronizationContext current then; where
-// there is none, on the stand-in's own thread). Its audio device is a plain stand-in: no sound, the
+// there is none, at once on the thread that meets it: its SIP receiver or timer, or the caller's for an
+// event that a member raises itself). Its audio device is a plain stand-in: no sound, the
 // microphone hears silence. Its SIP signalling (SipUserAgentStandIn.Sip.cs) speaks SIP over UDP.
 //
 // Error codes (GetZalvinorObjectError):
