@@ -20,7 +20,7 @@ namespace Stubs
 		private const int AnswerTimeoutMs = 5000;
 		private static readonly Regex DtmfDigit = new Regex("^[0-9*#A-D]$");
 
-		private string fromUri, fromUser, outboundProxy, proxy, loginId, loginPwd, registerCallId;
+		private string fromUri, fromUser, registrar, outboundProxy, proxy, loginId, loginPwd, registerCallId;
 		private Socket socket;
 		private int cseq;
 		private readonly Dictionary<string, Transaction> transactions = new Dictionary<string, Transaction>();
@@ -90,7 +90,13 @@ namespace Stubs
 
 		private string LocalContact()
 		{
-			return "<sip:" + fromUser + "@" + LocalAddress() + ":" + ((IPEndPoint)socket.LocalEndPoint).Port + ">";
+			return "<sip:" + fromUser + "@" + SentBy() + ">";
+		}
+
+		// This machine's address and the listen port, as the Via and Contact headers give them.
+		private string SentBy()
+		{
+			return LocalAddress() + ":" + ((IPEndPoint)socket.LocalEndPoint).Port;
 		}
 
 		public bool RegisterToProxy(int Expire)
@@ -112,9 +118,7 @@ namespace Stubs
 				IPEndPoint target = ProxyEndPoint();
 				if (target == null)
 					return Fail(NoProxy);
-				Match aor = SipUri.Match(fromUri);
-				SipMessage register = NewRequest("REGISTER", "sip:" + aor.Groups[2].Value + (aor.Groups[3].Success ? ":" + aor.Groups[3].Value : ""),
-					"<" + fromUri + ">;tag=" + NewId(), "<" + fromUri + ">", registerCallId);
+				SipMessage register = NewRequest("REGISTER", registrar, "<" + fromUri + ">;tag=" + NewId(), "<" + fromUri + ">", registerCallId);
 				register.Add("Contact", LocalContact());
 				register.Add("Expires", expire.ToString());
 				Send(register, target, (transaction, response) =>
@@ -404,7 +408,7 @@ namespace Stubs
 		private SipMessage NewRequest(string method, string uri, string from, string to, string callId)
 		{
 			SipMessage request = new SipMessage { StartLine = method + " " + uri + " SIP/2.0" };
-			request.Add("Via", "SIP/2.0/UDP " + LocalAddress() + ":" + ((IPEndPoint)socket.LocalEndPoint).Port + ";branch=z9hG4bK" + NewId() + ";rport");
+			request.Add("Via", "SIP/2.0/UDP " + SentBy() + ";branch=z9hG4bK" + NewId() + ";rport");
 			request.Add("Max-Forwards", "70");
 			request.Add("From", from);
 			request.Add("To", to);

@@ -108,6 +108,7 @@ namespace Stubs
 			{
 				fromUri = FromURI;
 				fromUser = from.Groups[1].Value;
+				registrar = "sip:" + from.Groups[2].Value + (from.Groups[3].Success ? ":" + from.Groups[3].Value : "");
 				outboundProxy = SIPOutBoundProxy;
 				proxy = SIPProxy;
 				loginId = LoginId;
@@ -146,10 +147,7 @@ namespace Stubs
 
 		public bool SetMicVolume(int Volume)
 		{
-			if (Volume < 0 || Volume > MaxVolume)
-				return Fail(OutOfRange);
-			micVolume = Volume;
-			return Succeed();
+			return SetVolume(ref micVolume, Volume);
 		}
 
 		public int GetSpkVolume()
@@ -159,9 +157,14 @@ namespace Stubs
 
 		public bool SetSpkVolume(int Volume)
 		{
-			if (Volume < 0 || Volume > MaxVolume)
+			return SetVolume(ref spkVolume, Volume);
+		}
+
+		private bool SetVolume(ref int volume, int value)
+		{
+			if (value < 0 || value > MaxVolume)
 				return Fail(OutOfRange);
-			spkVolume = Volume;
+			volume = value;
 			return Succeed();
 		}
 
