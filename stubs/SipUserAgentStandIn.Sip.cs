@@ -38,7 +38,7 @@ namespace Stubs
 
 		private sealed class Call
 		{
-			internal bool Outgoing, Connected;
+			internal bool Outgoing, Connected, Proceeding, Cancelled;
 			internal SipMessage Invite;
 			internal IPEndPoint InviteTarget;
 			internal string LocalTag, RemoteTag, RemoteTarget;
@@ -167,7 +167,11 @@ namespace Stubs
 			string reason = response.Reason;
 			if (status < 200)
 			{
+				bool cancel = placed.Cancelled && !placed.Proceeding && call == placed;
+				placed.Proceeding = true;
 				Raise(sink => sink.OnProvisionalResponse(status, reason));
+				if (cancel)
+					Disconnect(); // the CANCEL that waited for this first provisional answer
 				return;
 			}
 			if (status >= 300)
@@ -210,6 +214,11 @@ namespace Stubs
 					return Fail(WrongCallState);
 				if (!call.Connected)
 				{
+					// RFC 3261 9.1: a CANCEL may be sent only once a provisional answer has come; before
+					// that a proxy may not know the INVITE yet and drops it.
+					call.Cancelled = true;
+					if (!call.Proceeding)
+						return Succeed();
 					SipMessage cancel = call.Invite.Copy();
 					cancel.StartLine = "CANCEL " + call.Invite.Uri + " SIP/2.0";
 					cancel.Set("CSeq", call.Invite.CSeqNumber + " CANCEL");

@@ -131,8 +131,27 @@ namespace MiriTra.Tests
 			}
 		}
 
+		// The next request of that method that a plain UDP peer gets, past the ACK of an answer before.
+		private static string Receive(UdpClient peer, string method, out IPEndPoint from)
+		{
+			from = null;
+			string request;
+			do
+				request = Encoding.ASCII.GetString(peer.Receive(ref from));
+			while (!request.StartsWith(method));
+			return request;
+		}
+
+		// A plain UDP peer's answer to a request it received.
+		private static void Answer(UdpClient peer, string status, string request, IPEndPoint to)
+		{
+			string headers = string.Concat(Regex.Matches(request, "^(Via|From|To|Call-ID|CSeq):.*\r\n", RegexOptions.Multiline).Cast<Match>().Select(m => m.Value));
+			byte[] response = Encoding.ASCII.GetBytes("SIP/2.0 " + status + "\r\n" + headers + "Content-Length: 0\r\n\r\n");
+			peer.Send(response, response.Length, to);
+		}
+
 		[Fact]
-		public void RedirectionAndServerFailureReachTheirEvents()
+		public void RedirectionAndServerFailureReachTheirEventsAndAHangUpWaitsForAnAnswer()
 		{
 			AxZalvinorSIPUserAgentOCX alice = Host.Watched("alice", log);
 			using (UdpClient carol = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
@@ -148,18 +167,19 @@ namespace MiriTra.Tests
 				foreach (string[] answer in answers)
 				{
 					Assert.True(alice.Connect(carolUri, "127.0.0.1", 40000));
-					IPEndPoint from = null;
-					string invite;
-					do
-						invite = Encoding.ASCII.GetString(carol.Receive(ref from));
-					while (!invite.StartsWith("INVITE")); // the ACK of the answer before
-					string headers = string.Concat(Regex.Matches(invite, "^(Via|From|To|Call-ID|CSeq):.*\r\n", RegexOptions.Multiline).Cast<Match>().Select(m => m.Value));
-					byte[] response = Encoding.ASCII.GetBytes("SIP/2.0 " + answer[0] + "\r\n" + headers + "Content-Length: 0\r\n\r\n");
-					carol.Send(response, response.Length, from);
+					string invite = Receive(carol, "INVITE", out IPEndPoint from);
+					Answer(carol, answer[0], invite, from);
 					Await(answer[1]);
 					Await("alice OnFailToConnect");
 					log.Clear();
 				}
+
+				Assert.True(alice.Connect(carolUri, "127.0.0.1", 40000));
+				Assert.True(alice.Disconnect());
+				string ringing = Receive(carol, "INVITE", out IPEndPoint caller);
+				Assert.Equal(0, carol.Available); // no CANCEL yet: a proxy would drop one that overtook its INVITE
+				Answer(carol, "100 Trying", ringing, caller);
+				Assert.StartsWith("CANCEL " + carolUri, Receive(carol, "CANCEL", out caller));
 			}
 		}
 	}
