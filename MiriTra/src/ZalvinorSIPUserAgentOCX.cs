@@ -28,7 +28,6 @@ namespace MiriTra
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DZalvinorSIPUserAgentOCX
     {
-        #region Helper methods
         /// <summary>
         /// PreserveSig together with InternalCall means the runtime passes the declared return
         /// value back as it is. A false from the bool members is a plain return value, not an
@@ -230,7 +229,6 @@ namespace MiriTra
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(40)]
         bool SetLicenceKey([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string LicenceKey);
-        #endregion
     }
 
     /// <summary>
