@@ -52,12 +52,12 @@ namespace MiriTra {
 		/// </summary>
 		public int m_dwCookie;
 
-		public void OnSuccessToConnect(int statusCode) {
+		public void OnSuccessToConnect(int txCodecNo) {
 			// The null check is what makes an unattached event a no-op. Without it, an event
 			// raised before any handler was attached would throw a NullReferenceException inside a
 			// call coming from the COM component.
 			if ((this.m_OnSuccessToConnectDelegate != null)) {
-				this.m_OnSuccessToConnectDelegate(statusCode);
+				this.m_OnSuccessToConnectDelegate(txCodecNo);
 				return;
 			}
 		}
@@ -129,9 +129,9 @@ namespace MiriTra {
 		/// All three caller strings go to the handler as given. Empty or null values are not
 		/// filtered out.
 		/// </summary>
-		public void OnIncomingCall(string callerName, string callerUri, string callInfo) {
+		public void OnIncomingCall(string displayName, string userName, string fromURI) {
 			if ((this.m_OnIncomingCallDelegate != null)) {
-				this.m_OnIncomingCallDelegate(callerName, callerUri, callInfo);
+				this.m_OnIncomingCallDelegate(displayName, userName, fromURI);
 				return;
 			}
 		}
