@@ -30,29 +30,11 @@ namespace MiriTra
 			UCOMIConnectionPoint pCP = null;
 			// Interface ID of the event interface this provider sinks. It must match the control's
 			// outgoing interface, or FindConnectionPoint finds nothing.
-			Guid gUID = new Guid(new byte[]
-			{
-				155,
-				146,
-				198,
-				38,
-				122,
-				151,
-				220,
-				65,
-				162,
-				132,
-				148,
-				23,
-				112,
-				46,
-				98,
-				43
-			});
+			Guid eventInterfaceId = typeof(_DZalvinorSIPUserAgentOCXEvents).GUID;
 			// If the container has no matching connection point this throws. m_ConnectionPoint
 			// then stays null, so the next add retries the lookup.
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out pCP);
-			this.m_ConnectionPoint = (UCOMIConnectionPoint)pCP;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out pCP);
+			this.m_ConnectionPoint = pCP;
 			// A fresh list is always created here. Init only runs while m_ConnectionPoint is null,
 			// and whenever it was reset to null the list was dropped with it.
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -75,14 +57,12 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
 				// The cookie returned here is the only handle Unadvise accepts later. If Advise
 				// throws, the helper never reaches the list and nothing needs undoing.
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				// The helper's field starts null, so Combine yields eh alone. A null eh leaves the
-				// field null, and remove can then never match or unadvise that helper.
-				eventSinkHelper.m_OnSuccessToConnectDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnSuccessToConnectEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnSuccessToConnectDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				// A null eh leaves the field null, and remove can then never match or unadvise that
+				// helper.
+				eventSinkHelper.m_OnSuccessToConnectDelegate = eh;
 				// Added only after Advise succeeded, so every listed helper holds a live cookie.
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
@@ -127,7 +107,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -152,10 +131,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnGeneralFailureResponseDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnGeneralFailureResponseEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnGeneralFailureResponseDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnGeneralFailureResponseDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -188,7 +165,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -213,10 +189,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnServerFailureResponseDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnServerFailureResponseEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnServerFailureResponseDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnServerFailureResponseDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -249,7 +223,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -274,10 +247,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnRequestFailureResponseDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnRequestFailureResponseEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnRequestFailureResponseDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnRequestFailureResponseDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -310,7 +281,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -335,10 +305,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnRedirectionResponseDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnRedirectionResponseEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnRedirectionResponseDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnRedirectionResponseDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -371,7 +339,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -396,10 +363,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnProvisionalResponseDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnProvisionalResponseEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnProvisionalResponseDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnProvisionalResponseDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -432,7 +397,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -457,10 +421,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnDisconnectCallDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnDisconnectCallEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnDisconnectCallDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnDisconnectCallDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -493,7 +455,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -518,10 +479,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnIncomingCallRingingStopDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnIncomingCallRingingStopEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnIncomingCallRingingStopDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnIncomingCallRingingStopDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -554,7 +513,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -579,10 +537,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnIncomingCallRingingStartDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnIncomingCallRingingStartEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnIncomingCallRingingStartDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnIncomingCallRingingStartDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -615,7 +571,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -640,10 +595,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnIncomingCallDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnIncomingCallEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnIncomingCallDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnIncomingCallDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -676,7 +629,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -701,10 +653,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnConnectingDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnConnectingEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnConnectingDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnConnectingDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -737,7 +687,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -762,10 +711,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnFailToConnectDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnFailToConnectEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnFailToConnectDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnFailToConnectDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -798,7 +745,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -823,10 +769,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnSuccessToRegisterDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnSuccessToRegisterEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnSuccessToRegisterDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnSuccessToRegisterDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -859,7 +803,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -884,10 +827,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnFailToRegisterDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnFailToRegisterEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnFailToRegisterDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnFailToRegisterDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -920,7 +861,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -945,10 +885,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnSuccessToUnRegisterDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnSuccessToUnRegisterEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnSuccessToUnRegisterDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnSuccessToUnRegisterDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -981,7 +919,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
@@ -1006,10 +943,8 @@ namespace MiriTra
 					this.Init();
 				}
 				_DZalvinorSIPUserAgentOCXEvents_SinkHelper eventSinkHelper = new _DZalvinorSIPUserAgentOCXEvents_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-				eventSinkHelper.m_dwCookie = dwCookie;
-				eventSinkHelper.m_OnFailToUnRegisterDelegate = (_DZalvinorSIPUserAgentOCXEvents_OnFailToUnRegisterEventHandler)System.Delegate.Combine(eventSinkHelper.m_OnFailToUnRegisterDelegate, eh);
+				this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
+				eventSinkHelper.m_OnFailToUnRegisterDelegate = eh;
 				this.m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 			finally
@@ -1042,7 +977,6 @@ namespace MiriTra
 							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
-							break;
 						}
 						break;
 					}
