@@ -505,7 +505,7 @@ namespace AxMiriTra
 		}
 
 		// These methods raise the control's events in the hosting control.
-		internal void RaiseOnOnSuccessToConnect(object  sender, _DZalvinorSIPUserAgentOCXEvents_OnSuccessToConnectEvent e)
+		internal void RaiseOnSuccessToConnect(object  sender, _DZalvinorSIPUserAgentOCXEvents_OnSuccessToConnectEvent e)
 		{
 			// The handler runs only when something is subscribed. The sender is always this host
 			// control, because the multicaster passes its parent, never the COM object.
@@ -513,31 +513,31 @@ namespace AxMiriTra
 				OnSuccessToConnect(sender, e);
 			
 		}
-		internal void RaiseOnOnGeneralFailureResponse(object  sender, _DZalvinorSIPUserAgentOCXEvents_OnGeneralFailureResponseEvent e)
+		internal void RaiseOnGeneralFailureResponse(object  sender, _DZalvinorSIPUserAgentOCXEvents_OnGeneralFailureResponseEvent e)
 		{
 			if (OnGeneralFailureResponse != null) 
 				OnGeneralFailureResponse(sender, e);
 			
 		}
-		internal void RaiseOnOnServerFailureResponse(object  sender, _DZalvinorSIPUserAgentOCXEvents_OnServerFailureResponseEvent e)
+		internal void RaiseOnServerFailureResponse(object  sender, _DZalvinorSIPUserAgentOCXEvents_OnServerFailureResponseEvent e)
 		{
 			if (OnServerFailureResponse != null) 
 				OnServerFailureResponse(sender, e);
 			
 		}
-		internal void RaiseOnOnRequestFailureResponse(object  sender, _DZalvinorSIPUserAgentOCXEvents_OnRequestFailureResponseEvent e)
+		internal void RaiseOnRequestFailureResponse(object  sender, _DZalvinorSIPUserAgentOCXEvents_OnRequestFailureResponseEvent e)
 		{
 			if (OnRequestFailureResponse != null) 
 				OnRequestFailureResponse(sender, e);
 			
 		}
-		internal void RaiseOnOnRedirectionResponse(object  sender, _DZalvinorSIPUserAgentOCXEvents_OnRedirectionResponseEvent e)
+		internal void RaiseOnRedirectionResponse(object  sender, _DZalvinorSIPUserAgentOCXEvents_OnRedirectionResponseEvent e)
 		{
 			if (OnRedirectionResponse != null) 
 				OnRedirectionResponse(sender, e);
 			
 		}
-		internal void RaiseOnOnProvisionalResponse(object  sender, _DZalvinorSIPUserAgentOCXEvents_OnProvisionalResponseEvent e)
+		internal void RaiseOnProvisionalResponse(object  sender, _DZalvinorSIPUserAgentOCXEvents_OnProvisionalResponseEvent e)
 		{
 			if (OnProvisionalResponse != null) 
 				OnProvisionalResponse(sender, e);
@@ -546,61 +546,61 @@ namespace AxMiriTra
 		/// <summary>
 		/// Events that carry no data from the control are raised with a new, empty EventArgs.
 		/// </summary>
-		internal void RaiseOnOnDisconnectCall(object  sender, System.EventArgs e)
+		internal void RaiseOnDisconnectCall(object  sender, System.EventArgs e)
 		{
 			if (OnDisconnectCall != null) 
 				OnDisconnectCall(sender, e);
 			
 		}
-		internal void RaiseOnOnIncomingCallRingingStop(object  sender, System.EventArgs e)
+		internal void RaiseOnIncomingCallRingingStop(object  sender, System.EventArgs e)
 		{
 			if (OnIncomingCallRingingStop != null) 
 				OnIncomingCallRingingStop(sender, e);
 			
 		}
-		internal void RaiseOnOnIncomingCallRingingStart(object  sender, System.EventArgs e)
+		internal void RaiseOnIncomingCallRingingStart(object  sender, System.EventArgs e)
 		{
 			if (OnIncomingCallRingingStart != null) 
 				OnIncomingCallRingingStart(sender, e);
 			
 		}
-		internal void RaiseOnOnIncomingCall(object  sender, _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallEvent e)
+		internal void RaiseOnIncomingCall(object  sender, _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallEvent e)
 		{
 			if (OnIncomingCall != null) 
 				OnIncomingCall(sender, e);
 			
 		}
-		internal void RaiseOnOnConnecting(object  sender, System.EventArgs e)
+		internal void RaiseOnConnecting(object  sender, System.EventArgs e)
 		{
 			if (OnConnecting != null) 
 				OnConnecting(sender, e);
 			
 		}
-		internal void RaiseOnOnFailToConnect(object  sender, System.EventArgs e)
+		internal void RaiseOnFailToConnect(object  sender, System.EventArgs e)
 		{
 			if (OnFailToConnect != null) 
 				OnFailToConnect(sender, e);
 			
 		}
-		internal void RaiseOnOnSuccessToRegister(object  sender, System.EventArgs e)
+		internal void RaiseOnSuccessToRegister(object  sender, System.EventArgs e)
 		{
 			if (OnSuccessToRegister != null) 
 				OnSuccessToRegister(sender, e);
 			
 		}
-		internal void RaiseOnOnFailToRegister(object  sender, System.EventArgs e)
+		internal void RaiseOnFailToRegister(object  sender, System.EventArgs e)
 		{
 			if (OnFailToRegister != null) 
 				OnFailToRegister(sender, e);
 			
 		}
-		internal void RaiseOnOnSuccessToUnRegister(object  sender, System.EventArgs e)
+		internal void RaiseOnSuccessToUnRegister(object  sender, System.EventArgs e)
 		{
 			if (OnSuccessToUnRegister != null) 
 				OnSuccessToUnRegister(sender, e);
 			
 		}
-		internal void RaiseOnOnFailToUnRegister(object  sender, System.EventArgs e)
+		internal void RaiseOnFailToUnRegister(object  sender, System.EventArgs e)
 		{
 			if (OnFailToUnRegister != null) 
 				OnFailToUnRegister(sender, e);
@@ -778,42 +778,42 @@ namespace AxMiriTra
 		public virtual void OnSuccessToConnect(System.Int32 txCodecNo)
 		{
 			_DZalvinorSIPUserAgentOCXEvents_OnSuccessToConnectEvent e = new _DZalvinorSIPUserAgentOCXEvents_OnSuccessToConnectEvent(txCodecNo);
-			parent.RaiseOnOnSuccessToConnect(parent, e);
+			parent.RaiseOnSuccessToConnect(parent, e);
 		}
 
 
 		public virtual void OnGeneralFailureResponse(System.Int32 statusCode, System.String reasonPhrase)
 		{
 			_DZalvinorSIPUserAgentOCXEvents_OnGeneralFailureResponseEvent e = new _DZalvinorSIPUserAgentOCXEvents_OnGeneralFailureResponseEvent(statusCode, reasonPhrase);
-			parent.RaiseOnOnGeneralFailureResponse(parent, e);
+			parent.RaiseOnGeneralFailureResponse(parent, e);
 		}
 
 
 		public virtual void OnServerFailureResponse(System.Int32 statusCode, System.String reasonPhrase)
 		{
 			_DZalvinorSIPUserAgentOCXEvents_OnServerFailureResponseEvent e = new _DZalvinorSIPUserAgentOCXEvents_OnServerFailureResponseEvent(statusCode, reasonPhrase);
-			parent.RaiseOnOnServerFailureResponse(parent, e);
+			parent.RaiseOnServerFailureResponse(parent, e);
 		}
 
 
 		public virtual void OnRequestFailureResponse(System.Int32 statusCode, System.String reasonPhrase)
 		{
 			_DZalvinorSIPUserAgentOCXEvents_OnRequestFailureResponseEvent e = new _DZalvinorSIPUserAgentOCXEvents_OnRequestFailureResponseEvent(statusCode, reasonPhrase);
-			parent.RaiseOnOnRequestFailureResponse(parent, e);
+			parent.RaiseOnRequestFailureResponse(parent, e);
 		}
 
 
 		public virtual void OnRedirectionResponse(System.Int32 statusCode, System.String reasonPhrase, System.String contact)
 		{
 			_DZalvinorSIPUserAgentOCXEvents_OnRedirectionResponseEvent e = new _DZalvinorSIPUserAgentOCXEvents_OnRedirectionResponseEvent(statusCode, reasonPhrase, contact);
-			parent.RaiseOnOnRedirectionResponse(parent, e);
+			parent.RaiseOnRedirectionResponse(parent, e);
 		}
 
 
 		public virtual void OnProvisionalResponse(System.Int32 statusCode, System.String reasonPhrase)
 		{
 			_DZalvinorSIPUserAgentOCXEvents_OnProvisionalResponseEvent e = new _DZalvinorSIPUserAgentOCXEvents_OnProvisionalResponseEvent(statusCode, reasonPhrase);
-			parent.RaiseOnOnProvisionalResponse(parent, e);
+			parent.RaiseOnProvisionalResponse(parent, e);
 		}
 
 
@@ -824,70 +824,70 @@ namespace AxMiriTra
 		public virtual void OnDisconnectCall()
 		{
 			EventArgs e = new EventArgs();
-			parent.RaiseOnOnDisconnectCall(parent, e);
+			parent.RaiseOnDisconnectCall(parent, e);
 		}
 
 
 		public virtual void OnIncomingCallRingingStop()
 		{
 			EventArgs e = new EventArgs();
-			parent.RaiseOnOnIncomingCallRingingStop(parent, e);
+			parent.RaiseOnIncomingCallRingingStop(parent, e);
 		}
 
 
 		public virtual void OnIncomingCallRingingStart()
 		{
 			EventArgs e = new EventArgs();
-			parent.RaiseOnOnIncomingCallRingingStart(parent, e);
+			parent.RaiseOnIncomingCallRingingStart(parent, e);
 		}
 
 
 		public virtual void OnIncomingCall(System.String displayName, System.String userName, System.String fromURI)
 		{
 			_DZalvinorSIPUserAgentOCXEvents_OnIncomingCallEvent e = new _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallEvent(displayName, userName, fromURI);
-			parent.RaiseOnOnIncomingCall(parent, e);
+			parent.RaiseOnIncomingCall(parent, e);
 		}
 
 
 		public virtual void OnConnecting()
 		{
 			EventArgs e = new EventArgs();
-			parent.RaiseOnOnConnecting(parent, e);
+			parent.RaiseOnConnecting(parent, e);
 		}
 
 
 		public virtual void OnFailToConnect()
 		{
 			EventArgs e = new EventArgs();
-			parent.RaiseOnOnFailToConnect(parent, e);
+			parent.RaiseOnFailToConnect(parent, e);
 		}
 
 
 		public virtual void OnSuccessToRegister()
 		{
 			EventArgs e = new EventArgs();
-			parent.RaiseOnOnSuccessToRegister(parent, e);
+			parent.RaiseOnSuccessToRegister(parent, e);
 		}
 
 
 		public virtual void OnFailToRegister()
 		{
 			EventArgs e = new EventArgs();
-			parent.RaiseOnOnFailToRegister(parent, e);
+			parent.RaiseOnFailToRegister(parent, e);
 		}
 
 
 		public virtual void OnSuccessToUnRegister()
 		{
 			EventArgs e = new EventArgs();
-			parent.RaiseOnOnSuccessToUnRegister(parent, e);
+			parent.RaiseOnSuccessToUnRegister(parent, e);
 		}
 
 
 		public virtual void OnFailToUnRegister()
 		{
 			EventArgs e = new EventArgs();
-			parent.RaiseOnOnFailToUnRegister(parent, e);
+			parent.RaiseOnFailToUnRegister(parent, e);
 		}
 
 	}
