@@ -81,12 +81,12 @@ namespace AxMiriTra
 		/// GetZalvinorObjectError.
 		/// </summary>
 		public virtual bool Initialize(int listenPort, int inputDeviceId, int outputDeviceId, string fromURI,
-			string sIPOutBoundProxy, string sIPProxy, string loginId, string loginPwd)
+			string sipOutBoundProxy, string sipProxy, string loginId, string loginPwd)
 		{
 			
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("Initialize", AxHost.ActiveXInvokeKind.MethodInvoke);
-			return ocx.Initialize(listenPort, inputDeviceId, outputDeviceId, fromURI, sIPOutBoundProxy, sIPProxy,
+			return ocx.Initialize(listenPort, inputDeviceId, outputDeviceId, fromURI, sipOutBoundProxy, sipProxy,
 				loginId, loginPwd);		
 
 		}
@@ -412,12 +412,12 @@ namespace AxMiriTra
 		/// The RTP address and port are passed to the control as given, in the same way as for
 		/// Connect.
 		/// </summary>
-		public virtual bool AcceptCall(string rTPIP, int rTPPort)
+		public virtual bool AcceptCall(string rtpIP, int rtpPort)
 		{
 			
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("AcceptCall", AxHost.ActiveXInvokeKind.MethodInvoke);
-			return ocx.AcceptCall(rTPIP, rTPPort);		
+			return ocx.AcceptCall(rtpIP, rtpPort);		
 
 		}
 
@@ -434,12 +434,12 @@ namespace AxMiriTra
 		/// The call's outcome arrives later through the OnConnecting, OnSuccessToConnect,
 		/// OnFailToConnect and the SIP response events, not through the return value.
 		/// </summary>
-		public virtual bool Connect(string toURI, string rTPIP, int rTPPort)
+		public virtual bool Connect(string toURI, string rtpIP, int rtpPort)
 		{
 			
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("Connect", AxHost.ActiveXInvokeKind.MethodInvoke);
-			return ocx.Connect(toURI, rTPIP, rTPPort);		
+			return ocx.Connect(toURI, rtpIP, rtpPort);		
 
 		}
 
