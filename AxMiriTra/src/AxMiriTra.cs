@@ -1,10 +1,7 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using MiriTra;
-using System.Security.Permissions;
 
 
 namespace AxMiriTra
