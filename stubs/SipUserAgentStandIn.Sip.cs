@@ -171,7 +171,7 @@ namespace Stubs
 				placed.Proceeding = true;
 				Raise(sink => sink.OnProvisionalResponse(status, reason));
 				if (cancel)
-					Disconnect(); // the CANCEL that waited for this first provisional answer
+					Cancel(placed); // the CANCEL that waited for this first provisional answer
 				return;
 			}
 			if (status >= 300)
@@ -217,15 +217,8 @@ namespace Stubs
 					// RFC 3261 9.1: a CANCEL may be sent only once a provisional answer has come; before
 					// that a proxy may not know the INVITE yet and drops it.
 					call.Cancelled = true;
-					if (!call.Proceeding)
-						return Succeed();
-					SipMessage cancel = call.Invite.Copy();
-					cancel.StartLine = "CANCEL " + call.Invite.Uri + " SIP/2.0";
-					cancel.Set("CSeq", call.Invite.CSeqNumber + " CANCEL");
-					cancel.Remove("Contact");
-					cancel.Remove("Content-Type");
-					cancel.Body = "";
-					Send(cancel, call.InviteTarget, (transaction, response) => { }, null);
+					if (call.Proceeding)
+						Cancel(call);
 					return Succeed();
 				}
 				Send(InDialog("BYE"), NextHop(), (transaction, response) => { }, null);
@@ -233,6 +226,17 @@ namespace Stubs
 				Raise(sink => sink.OnDisconnectCall());
 			}
 			return Succeed();
+		}
+
+		private void Cancel(Call placed)
+		{
+			SipMessage cancel = placed.Invite.Copy();
+			cancel.StartLine = "CANCEL " + placed.Invite.Uri + " SIP/2.0";
+			cancel.Set("CSeq", placed.Invite.CSeqNumber + " CANCEL");
+			cancel.Remove("Contact");
+			cancel.Remove("Content-Type");
+			cancel.Body = "";
+			Send(cancel, placed.InviteTarget, (transaction, response) => { }, null);
 		}
 
 		public bool DigitDTMF(string Digit, int Duration)
