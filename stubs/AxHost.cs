@@ -84,9 +84,7 @@ public abstract class AxHost : Control
 
 	public enum ActiveXInvokeKind
 	{
-		MethodInvoke,
-		PropertyGet,
-		PropertySet
+		MethodInvoke
 	}
 
 	public class InvalidActiveXStateException : Exception

@@ -475,7 +475,7 @@ namespace Stubs
 			return transaction;
 		}
 
-		private SipMessage Respond(SipMessage request, int status, string reason, string toTag, Action<SipMessage> fill = null)
+		private void Respond(SipMessage request, int status, string reason, string toTag, Action<SipMessage> fill = null)
 		{
 			SipMessage response = new SipMessage { StartLine = "SIP/2.0 " + status + " " + reason };
 			foreach (string via in request.All("Via"))
@@ -490,7 +490,6 @@ namespace Stubs
 			response.Add("CSeq", request["CSeq"]);
 			fill?.Invoke(response);
 			Transmit(response, request.Source);
-			return response;
 		}
 
 		private void Transmit(SipMessage message, IPEndPoint target)

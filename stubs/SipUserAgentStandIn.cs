@@ -546,17 +546,15 @@ namespace Stubs
 		private void Raise(Action<_DZalvinorSIPUserAgentOCXEvents> handOn)
 		{
 			_DZalvinorSIPUserAgentOCXEvents[] sinks = events.Sinks();
+			SendOrPostCallback handOnToAll = delegate
+			{
+				foreach (_DZalvinorSIPUserAgentOCXEvents sink in sinks)
+					handOn(sink);
+			};
 			if (context == null)
-			{
-				foreach (_DZalvinorSIPUserAgentOCXEvents sink in sinks)
-					handOn(sink);
-				return;
-			}
-			context.Post(delegate
-			{
-				foreach (_DZalvinorSIPUserAgentOCXEvents sink in sinks)
-					handOn(sink);
-			}, null);
+				handOnToAll(null);
+			else
+				context.Post(handOnToAll, null);
 		}
 
 		private sealed class ConnectionPoint : UCOMIConnectionPoint
